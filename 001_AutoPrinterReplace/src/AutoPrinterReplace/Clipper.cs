@@ -4,7 +4,8 @@ using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.Windows.Data;
 using System.ComponentModel;
-using PSMSDK.PSMSDKWrapper.Define;
+using PSMSDK.PSMSDKWrapper.DX400;
+using static PSMSDK.PSMSDKWrapper.Define;
 
 namespace AutoPrinterReplace
 {

@@ -1,4 +1,4 @@
-using PSMSDK.PSMSDKWrapper.Define;
+using static PSMSDK.PSMSDKWrapper.Define;
 using System.Collections.Generic;
 
 namespace AutoPrinterReplace

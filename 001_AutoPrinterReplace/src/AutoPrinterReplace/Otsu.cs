@@ -1,4 +1,5 @@
-using PSMSDK.PSMSDKWrapper.Define;
+using PSMSDK.PSMSDKWrapper.DX400;
+using static PSMSDK.PSMSDKWrapper.Define;
 
 namespace AutoPrinterReplace
 {

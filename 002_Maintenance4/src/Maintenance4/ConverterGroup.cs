@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Data;
 using System.Windows.Media.Imaging;
+using PSMSDK.PSMSDKWrapper.DX400;
 
 namespace Maintenance4
 {

@@ -9,7 +9,7 @@ using System.Windows.Input;
 
 using PRIVARA.OrderController.Logging;
 
-using PSMSDK.PSMSDKWrapper.Define;
+using static PSMSDK.PSMSDKWrapper.Define;
 using PSMSDK.PSMSDKWrapper.DX400;
 
 
@@ -24,6 +24,8 @@ namespace Maintenance4
         public MainWindow()
         {
             InitializeComponent();
+            cmbPaperSoruce.ItemsSource = Enum.GetValues(typeof(PSM_PAPERSOURCE_TYPE));
+            cmbPaperSoruce.SelectedIndex = 0;
             // The model is initialized before DataContext is set, so the XAML bindings to
             // Model.ClipperList and Model.Log see it already set up.
             Model.Initialize();
@@ -362,8 +364,7 @@ namespace Maintenance4
                         // ノズルチェック印刷
                         var parameter = new PSM_MAINTENANCE_NOZZLECHECK();
                         parameter.unStructureSize = (uint)Marshal.SizeOf(typeof(PSM_MAINTENANCE_NOZZLECHECK));
-                        // A paper source must be selected. Unboxing a null SelectedItem to the
-                        // enum throws.
+                        // The paper source list starts with its first entry selected.
                         parameter.ePaperSource = (PSM_PAPERSOURCE_TYPE)cmbPaperSoruce.SelectedItem;
                         psmerror = PSMSDKController.Instance.MaintenancePrinter<PSM_MAINTENANCE_NOZZLECHECK>(clipper.Handle, eMaintenance, parameter);
                     }

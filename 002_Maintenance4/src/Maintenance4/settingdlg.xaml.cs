@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Controls;
 
-using PSMSDK.PSMSDKWrapper.Define;
+using static PSMSDK.PSMSDKWrapper.Define;
 using PSMSDK.PSMSDKWrapper.DX400;
 
 using System.Runtime.CompilerServices;
@@ -68,19 +68,30 @@ namespace Maintenance4
             this.Close();
         }
 
-        private void BtnSaveLog_Click(object sender, RoutedEventArgs e)
+        /// <summary>
+        /// Asks where to save, proposing "&lt;ModeName&gt;_&lt;date&gt;&lt;extension&gt;" on the desktop, and
+        /// sets SaveFile; false when the user cancels.
+        /// </summary>
+        private bool SelectSaveFile(string filter, string extension)
         {
-            // This timestamp is also printed as {%NOW%} on a later status sheet.
+            // This timestamp is also printed as {%NOW%} on the status sheet.
             SaveFile.Date = DateTime.Now;
             // The name has minute resolution, so two saves in the same minute propose the same
             // name.
-            string _defFileName = ModeName + "_" + SaveFile.Date.ToString("yyyyMMdd_HHmm") + ".zip";
+            string _defFileName = ModeName + "_" + SaveFile.Date.ToString("yyyyMMdd_HHmm") + extension;
             string _defFolderPath = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
-            string fileName = App.Current.SelectSaveFile(Properties.Resources.Str_Msg_PrinterReady, _defFolderPath, Properties.Resources.Str_Com_ZipFilter, _defFileName);
+            string fileName = App.Current.SelectSaveFile(Properties.Resources.Str_Msg_PrinterReady, _defFolderPath, filter, _defFileName);
             if (string.IsNullOrEmpty(fileName))
-                return;
+                return false;
 
             SaveFile.Path = fileName;
+            return true;
+        }
+
+        private void BtnSaveLog_Click(object sender, RoutedEventArgs e)
+        {
+            if (!SelectSaveFile(Properties.Resources.Str_Com_ZipFilter, ".zip"))
+                return;
 
             // The lambda writes this captured value. It keeps its NO_ERROR start value unless the
             // lambda assigns it.
@@ -117,6 +128,26 @@ namespace Maintenance4
                 return;
             }
       }
+
+        /// <summary>
+        /// Asks the SDK for the chosen printer's status sheet; MaintenanceCompletedHandler writes
+        /// the PDF when the SDK reports back.
+        /// </summary>
+        private void BtnGetStatutSheet_Click(object sender, RoutedEventArgs e)
+        {
+            if (CurrentPrinter == null || !SelectSaveFile(Properties.Resources.Str_Com_PdfFileFilter, ".pdf"))
+                return;
+
+            Processing = true;
+            var parameter = new PSM_MAINTENANCE_STATUSSHEET();
+            parameter.unStructureSize = (uint)Marshal.SizeOf(typeof(PSM_MAINTENANCE_STATUSSHEET));
+            var psmError = PSMSDKController.Instance.MaintenancePrinter<PSM_MAINTENANCE_STATUSSHEET>(CurrentPrinter.Handle, PSM_MAINTENANCEID.PSM_MAINTENANCE_ID_STATUSSHEET, parameter);
+            if (psmError != PSMERROR.PSMERROR_NO_ERROR)
+            {
+                Processing = false;
+                MessageBox.Show(Properties.Resources.Str_Msg_ErrorProcess, App.AppTitle, MessageBoxButton.OK, MessageBoxImage.Error);
+            }
+        }
 
         private void MaintenanceCompletedHandler(PSM_MAINTENANCECOMPLETEINFO inNotifyInfo)
         {
@@ -162,8 +193,7 @@ namespace Maintenance4
         }
 
         /// <summary>
-        /// Writes to SaveFile.Path and stamps SaveFile.Date. Both are set in BtnSaveLog_Click, so
-        /// that must have run first.
+        /// Writes to SaveFile.Path and stamps SaveFile.Date, both set by BtnGetStatutSheet_Click.
         /// </summary>
         private bool CreateStatusSheet(Clipper printer, string templateFilePath, PSM_MAINTENANCE_RETURN_STATUSSHEET pInfo)
         {
@@ -200,7 +230,6 @@ namespace Maintenance4
                             // set. There is no user password, so the file opens without one.
                             secSet.OwnerPassword= "<owner-password>";
 
-                            secSet.PermitAccessibilityExtractContent = false;
                             secSet.PermitAnnotations = false;
                             secSet.PermitAssembleDocument = false;
                             secSet.PermitExtractContent = false;

@@ -1,4 +1,4 @@
-using PSMSDK.PSMSDKWrapper.Define;
+using static PSMSDK.PSMSDKWrapper.Define;
 
 namespace PSMSDK.PSMSDKWrapper.DX400
 {
