@@ -116,7 +116,6 @@ namespace PSMSDK.PSMSDKWrapper
         public enum PSM_COMPLETION
         {
             PSM_COMPLETION_OK,
-            PSM_COMPLETION_NG,
         }
 
         /// <summary>
