@@ -140,6 +140,7 @@ namespace PSMSDK.PSMSDKWrapper
             public PSM_STATUS eStatus;
             public PSM_PAPERSOURCE_TYPE ePaperSource;
             public string szMediaName;
+            public int[] nInkRemain;
         }
 
         [StructLayout(LayoutKind.Sequential)]

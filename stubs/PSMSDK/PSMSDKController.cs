@@ -1,7 +1,8 @@
 // Stand-in for the printer SDK's .NET wrapper (PSMSDKController): the printers are the lines of the
 // text file that the environment variable PSMSDK_PRINTERS names, one printer a line:
-// name|model|serial|firmware|status|media, the status as the PSM_STATUS member's name after
-// PSM_STATUS_ (e.g. STANDBY). A printer's handle is its line's position, from 1.
+// name|model|serial|firmware|status|media|inks, the status as the PSM_STATUS member's name after
+// PSM_STATUS_ (e.g. STANDBY), the inks as levels in PSM_INK_ID order separated by commas (an empty or
+// missing field gives none). A printer's handle is its line's position, from 1.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -50,6 +51,7 @@ namespace PSMSDK.PSMSDKWrapper.DX400
                 eStatus = Status(p),
                 ePaperSource = p[1].StartsWith("SL-D500") ? PSM_PAPERSOURCE_TYPE.PSM_PAPERSOURCE_ASF : PSM_PAPERSOURCE_TYPE.PSM_PAPERSOURCE_ROLL,
                 szMediaName = p[5],
+                nInkRemain = p.Length > 6 && p[6].Length > 0 ? p[6].Split(',').Select(int.Parse).ToArray() : new int[0],
             }).ToArray();
         }
 

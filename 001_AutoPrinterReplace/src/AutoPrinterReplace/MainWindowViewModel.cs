@@ -5,7 +5,7 @@ using static PSMSDK.PSMSDKWrapper.Define;
 namespace AutoPrinterReplace
 {
     /// <summary>
-    /// The printers that the printer SDK reports, as the main window lists them.
+    /// The printers that the printer SDK reports, as the main window lists them, with their ink levels.
     /// </summary>
     public class MainWindowViewModel
     {
@@ -33,6 +33,19 @@ namespace AutoPrinterReplace
                 if (paper != null)
                 {
                     paper.Name = info.szMediaName;
+                }
+                foreach (InkCartridge ink in info.nInkRemain.ToInkInfo())
+                {
+                    int remaining = (int)ink.Remaining;
+                    switch (ink.Color)
+                    {
+                        case InkColor.Yellow: clipper.InkY = remaining; break;
+                        case InkColor.LightCyan: clipper.InkLC = remaining; break;
+                        case InkColor.Cyan: clipper.InkC = remaining; break;
+                        case InkColor.LightMagenta: clipper.InkLM = remaining; break;
+                        case InkColor.Black: clipper.InkBK = remaining; break;
+                        case InkColor.Magenta: clipper.InkM = remaining; break;
+                    }
                 }
                 ClipperList.Add(clipper);
             }
