@@ -145,8 +145,8 @@ namespace AutoPrinterReplace
 			get { return (this.st); }
 			set
 			{
-				// IsOnline and IsOffline depend on ST, so they are notified here by hand.
-				// IsRegistered does not notify them when it changes.
+				// IsOnline and IsOffline depend on ST, so they are notified here by hand,
+				// as IsRegistered's setter does too.
 				SetProperty(ref this.st, value);
 				OnPropertyChanged("IsOnline");
 				OnPropertyChanged("IsOffline");
@@ -159,7 +159,12 @@ namespace AutoPrinterReplace
 		public bool IsRegistered
 		{
 			get { return (this.isRegistered);}
-			set { SetProperty(ref this.isRegistered, value);}
+			set
+			{
+				SetProperty(ref this.isRegistered, value);
+				OnPropertyChanged("IsOnline");
+				OnPropertyChanged("IsOffline");
+			}
 		}
 
 		/// <summary>

@@ -114,10 +114,18 @@ namespace AutoPrinterReplace
                 p.Close();
             });
 
-            using (var p = Process.Start(path.Item1, path.Item2))
+            try
             {
-                // Blocks the UI thread until the started tool is idle for input.
-                p.WaitForInputIdle();
+                using (var p = Process.Start(path.Item1, path.Item2))
+                {
+                    // Blocks the UI thread until the started tool is idle for input.
+                    p.WaitForInputIdle();
+                }
+            }
+            catch (Win32Exception)
+            {
+                // The tool is not installed where MaintenancePath looks for it.
+                MessageBox.Show(Properties.Resources.Str_Msg_ErrorProcess, Properties.Resources.Str_AppTitle, MessageBoxButton.OK, MessageBoxImage.Error);
             }
         }
 

@@ -170,14 +170,14 @@ namespace PRIVARA.OrderController.Logging
 		public string LogFilePath {
 			get { return _logFilePath; }
 			set {
-				if(_logWriter != null) {
-					lock(_lock) {
+				lock(_lock) {
+					if(_logWriter != null) {
 						_logWriter.Close();
 						_logWriter = null;
 					}
+					// The path changes under the same lock, and the next Write opens the new file.
+					_logFilePath = value;
 				}
-				// The path changes outside the lock, and the next Write opens the new file.
-				_logFilePath = value;
 			}
 		}
 
