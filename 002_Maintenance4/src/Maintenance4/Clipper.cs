@@ -160,6 +160,7 @@ namespace Maintenance4
                 OnPropertyChanged("IsOnline");
                 OnPropertyChanged("IsOffline");
                 OnPropertyChanged("CanMaintenance");
+                OnPropertyChanged("CanDiagnosis");
                 OnPropertyChanged("CanSetting");
 
                 OnPropertyChanged("CanGrayAdjustment");
@@ -216,6 +217,7 @@ namespace Maintenance4
                 OnPropertyChanged("IsOnline");
                 OnPropertyChanged("IsOffline");
                 OnPropertyChanged("CanMaintenance");
+                OnPropertyChanged("CanDiagnosis");
                 OnPropertyChanged("CanSetting");
 
                 OnPropertyChanged("CanGrayAdjustment");

@@ -441,8 +441,8 @@ namespace Maintenance4
             // Only left Shift plus left Ctrl with F5 triggers the refresh. The right-hand modifier
             // keys are not checked.
             if (e.Key == Key.F5 &&
-                Keyboard.GetKeyStates(Key.LeftShift) == KeyStates.Down &&
-                Keyboard.GetKeyStates(Key.LeftCtrl) == KeyStates.Down)
+                Keyboard.IsKeyDown(Key.LeftShift) &&
+                Keyboard.IsKeyDown(Key.LeftCtrl))
             {
                 Model.RefleshPrinterInfo();
             }

@@ -63,7 +63,8 @@ namespace PRIVARA.OrderController.PrinterInterface.Utilities.PIC
 
             PICNativeMethods.PIC_RANGEINF infRange = new PICNativeMethods.PIC_RANGEINF();
             sdkResult = PICNativeMethods.PIC_GetRange(ref instance, out infRange);
-            
+            if (sdkResult != PICNativeMethods.Error.None) { return false; }
+
             // The requested source must be enabled in the current range before any setting is
             // changed.
             if (infRange.SourceData.Where(s => s.bIsEnable == true && s.lValue == (int)source).Count() == 0) { return false; }
@@ -73,13 +74,14 @@ namespace PRIVARA.OrderController.PrinterInterface.Utilities.PIC
             infDataInfo.Margins.lValue = 1;
             infDataInfo.Page.lValue = 256;
             sdkResult = SetData(infDataInfo);
+            if (sdkResult != PICNativeMethods.Error.None) { return false; }
 
             // Data and range are read again so MediaData reflects the source just applied.
             sdkResult = PICNativeMethods.PIC_GetData(ref instance, errRet, out infDataInfo);
             sdkResult = PICNativeMethods.PIC_GetRange(ref instance, out infRange);
             if (sdkResult != PICNativeMethods.Error.None) { return false; }
 
-            out_mediaList = new Dictionary<int, string>();
+            var mediaNames = new Dictionary<int, string>();
 
             IEnumerable<PICNativeMethods.PIC_RANGEDATA> mediaSirsez = infRange.MediaData.Where(s => s.bIsEnable == true);
 
@@ -89,9 +91,11 @@ namespace PRIVARA.OrderController.PrinterInterface.Utilities.PIC
             foreach (PICNativeMethods.PIC_RANGEDATA mediaSize in mediaSirsez)
             {
                 sdkResult = PICNativeMethods.PIC_GetString(ref instance, mediaList, 3, mediaSize.lValue);
+                if (sdkResult != PICNativeMethods.Error.None) { return false; }
                 // Add throws if two enabled entries share the same lValue.
-                out_mediaList.Add(mediaSize.lValue, mediaList.ToString());
+                mediaNames.Add(mediaSize.lValue, mediaList.ToString());
             }
+            out_mediaList = mediaNames;
             return true;
         }
 
@@ -125,6 +129,7 @@ namespace PRIVARA.OrderController.PrinterInterface.Utilities.PIC
                 };
 
           bool is_Setting = true;
+          var errSetRet = PICNativeMethods.Error.None;
           for (int i = 0; i < def.Length; i++)
            {
                // The fresh read is skipped only after a group that changed nothing, since infNew
@@ -142,17 +147,18 @@ namespace PRIVARA.OrderController.PrinterInterface.Utilities.PIC
                if (is_Setting == true)
                {
                    errSdkRet = PICNativeMethods.PIC_SetData(ref instance, errRet, ref infNew);
-                   // A failed write is only logged and the remaining groups are still applied;
+                   // A failed write is logged and kept, and the remaining groups are still applied;
                    // only a failed read ends the loop early.
                    if (errSdkRet != PICNativeMethods.Error.None)
                    {
                        Trace.WriteLine(String.Format("PIC SetData Failure.[{0}]", errSdkRet), "----- Error -----");
+                       errSetRet = errSdkRet;
                    }
                }
            }
             
-            // Returns None even when some writes failed; those failures appear only in the trace.
-            return PICNativeMethods.Error.None;
+            // Returns the last failed write, or None when every write succeeded.
+            return errSetRet;
         }
 
         /// <summary>
