@@ -83,17 +83,17 @@ namespace PRIVARA.OrderController.PrinterInterface.Utilities.PIC
 
             var mediaNames = new Dictionary<int, string>();
 
-            IEnumerable<PICNativeMethods.PIC_RANGEDATA> mediaSirsez = infRange.MediaData.Where(s => s.bIsEnable == true);
+            IEnumerable<PICNativeMethods.PIC_RANGEDATA> mediaSizes = infRange.MediaData.Where(s => s.bIsEnable == true);
 
             // One builder is reused for every entry; ToString copies its text before the next
             // call.
-            StringBuilder mediaList = new StringBuilder(256);
-            foreach (PICNativeMethods.PIC_RANGEDATA mediaSize in mediaSirsez)
+            StringBuilder mediaName = new StringBuilder(256);
+            foreach (PICNativeMethods.PIC_RANGEDATA mediaSize in mediaSizes)
             {
-                sdkResult = PICNativeMethods.PIC_GetString(ref instance, mediaList, 3, mediaSize.lValue);
+                sdkResult = PICNativeMethods.PIC_GetString(ref instance, mediaName, 3, mediaSize.lValue);
                 if (sdkResult != PICNativeMethods.Error.None) { return false; }
                 // Add throws if two enabled entries share the same lValue.
-                mediaNames.Add(mediaSize.lValue, mediaList.ToString());
+                mediaNames.Add(mediaSize.lValue, mediaName.ToString());
             }
             out_mediaList = mediaNames;
             return true;
