@@ -24,8 +24,8 @@ namespace Maintenance4
         public MainWindow()
         {
             InitializeComponent();
-            cmbPaperSoruce.ItemsSource = Enum.GetValues(typeof(PSM_PAPERSOURCE_TYPE));
-            cmbPaperSoruce.SelectedIndex = 0;
+            cmbPaperSource.ItemsSource = Enum.GetValues(typeof(PSM_PAPERSOURCE_TYPE));
+            cmbPaperSource.SelectedIndex = 0;
             // The model is initialized before DataContext is set, so the XAML bindings to
             // Model.ClipperList and Model.Log see it already set up.
             Model.Initialize();
@@ -365,7 +365,7 @@ namespace Maintenance4
                         var parameter = new PSM_MAINTENANCE_NOZZLECHECK();
                         parameter.unStructureSize = (uint)Marshal.SizeOf(typeof(PSM_MAINTENANCE_NOZZLECHECK));
                         // The paper source list starts with its first entry selected.
-                        parameter.ePaperSource = (PSM_PAPERSOURCE_TYPE)cmbPaperSoruce.SelectedItem;
+                        parameter.ePaperSource = (PSM_PAPERSOURCE_TYPE)cmbPaperSource.SelectedItem;
                         psmerror = PSMSDKController.Instance.MaintenancePrinter<PSM_MAINTENANCE_NOZZLECHECK>(clipper.Handle, eMaintenance, parameter);
                     }
                     else

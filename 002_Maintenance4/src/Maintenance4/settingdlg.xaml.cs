@@ -213,7 +213,7 @@ namespace Maintenance4
                     string htmlContent = reader.ReadToEnd();
                     ReplaceHtml(printer, ref htmlContent, pInfo, SaveFile.Date);
   
-                    var pdf_conifg = new TheArtOfDev.HtmlRenderer.PdfSharp.PdfGenerateConfig
+                    var pdf_config = new TheArtOfDev.HtmlRenderer.PdfSharp.PdfGenerateConfig
                     {
                         MarginBottom = 40,
                         MarginLeft = 20,
@@ -223,7 +223,7 @@ namespace Maintenance4
                     };
 
                     //Pdfにして ファイルから書き込み
-                        using (PdfSharp.Pdf.PdfDocument pdf = TheArtOfDev.HtmlRenderer.PdfSharp.PdfGenerator.GeneratePdf(htmlContent, pdf_conifg,null,null,null))
+                        using (PdfSharp.Pdf.PdfDocument pdf = TheArtOfDev.HtmlRenderer.PdfSharp.PdfGenerator.GeneratePdf(htmlContent, pdf_config,null,null,null))
                         {
                             PdfSharp.Pdf.Security.PdfSecuritySettings secSet = pdf.SecuritySettings;
                             // The permission flags only take effect because an owner password is
@@ -405,7 +405,7 @@ namespace Maintenance4
             int status = 0;
             var info = printer.InkInfos.FirstOrDefault(x => x.Name == inkInfo.szInkName);
             if (info != null)
-                status = (int)info.Status;
+                status = info.Status;
             // A matching entry in the printer's InkInfos overrides the percentage. Status 1 forces
             // one star and status 2 an empty bar. With no match the status stays 0 and the
             // percentage is used.
